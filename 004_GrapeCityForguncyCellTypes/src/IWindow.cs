@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using GrapeCity.Forguncy.Commands;
+
+namespace GrapeCity.Forguncy.CellTypes
+{
+   
+
+    public interface ICommandWindow : IWindow
+    {
+        /// <summary>
+        /// A Func event with several handlers returns only the last handler's list, so keep a
+        /// single subscriber.
+        /// </summary>
+        event Func<List<Command>> InitCommandEvent;
+
+        event EventHandler<List<Command>> UpdateCommandEvent;
+    }
+
+    public interface IQueryConditionWindow : IWindow
+    {
+        object QueryCondition { get; }
+    }
+
+    public interface ISortConditionWindow : IWindow
+    {
+        object SortCondition { get; }
+    }
+
+    public interface ISelectImageWindow : IWindow
+    {
+        string ImagePath { get; }
+        bool BuiltIn { get; }
+
+        string ImageColor { get; }
+    }
+}
