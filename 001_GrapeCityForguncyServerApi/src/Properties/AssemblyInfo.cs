@@ -1,0 +1,1 @@
+[assembly: System.Reflection.AssemblyVersion(GrapeCity.Forguncy.ServerApi.ForguncyVersion.VersionString)]
