@@ -13,6 +13,24 @@ namespace ForguncyPlugins.Tests
         public void Dispose() => Directory.Delete(_work, true);
 
         [Fact]
+        public void CreatorBuild_PutsBothTemplatesBesideTheExe()
+        {
+            var configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
+            var output = Path.Combine(TemplateTests.RepositoryFolder(), "006_ForguncyPluginCreator", "bin", configuration, "net48");
+
+            Assert.True(File.Exists(Path.Combine(output, "ForguncyPluginCreator.exe")));
+            foreach (var template in new[] { "CustomCommandProjectTemplate", "CustomCellTypeProjectTemplate" })
+            {
+                var folder = Path.Combine(output, template);
+                Assert.Contains("%PluginGUID%", File.ReadAllText(Path.Combine(folder, "PluginConfig.json")));
+                Assert.True(File.Exists(Path.Combine(folder, template + ".csproj")));
+                Assert.True(File.Exists(Path.Combine(folder, "src", template + ".cs")));
+                Assert.True(File.Exists(Path.Combine(folder, "Resources", "Icon.png")));
+                Assert.Equal(new[] { "Resources", "src" }, Directory.GetDirectories(folder).Select(Path.GetFileName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void GetDefaultName_TakesSmallestFreeNumber()
         {
             var path = Path.Combine(_work, "MyPlugin");
