@@ -36,8 +36,6 @@ namespace PluginHost
             ZipFile.ExtractToDirectory(zipFile, folder);
             using var config = JsonDocument.Parse(File.ReadAllText(Path.Combine(folder, "PluginConfig.json")));
             var context = new AssemblyLoadContext(zipFile);
-            context.Resolving += (c, name) =>
-                File.Exists(Path.Combine(folder, name.Name + ".dll")) ? c.LoadFromAssemblyPath(Path.Combine(folder, name.Name + ".dll")) : null;
             return config.RootElement.GetProperty("assembly").EnumerateArray()
                 .Select(file => context.LoadFromAssemblyPath(Path.Combine(folder, file.GetString())))
                 .SelectMany(assembly => assembly.GetExportedTypes())

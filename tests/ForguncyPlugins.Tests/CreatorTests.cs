@@ -73,10 +73,10 @@ namespace ForguncyPlugins.Tests
             File.SetAttributes(Path.Combine(source, "a.txt"), FileAttributes.ReadOnly);
             var target = Path.Combine(_work, "Target");
 
-            FileUtilities.CopyFolder(source, target, null, null, true, true);
+            FileUtilities.CopyFolder(source, target, new string[0], new string[0], true, true);
 
             Assert.False(File.GetAttributes(Path.Combine(target, "a.txt")).HasFlag(FileAttributes.ReadOnly));
-            Assert.Throws<IOException>(() => FileUtilities.CopyFolder(source, target, null, null, false, false));
+            Assert.Throws<IOException>(() => FileUtilities.CopyFolder(source, target, new string[0], new string[0], false, false));
         }
     }
 }

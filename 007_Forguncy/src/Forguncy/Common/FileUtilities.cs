@@ -22,7 +22,7 @@ namespace Forguncy.Common
 
             foreach (string file in Directory.GetFiles(sourceFolder))
             {
-                if (skippedExtensions != null && skippedExtensions.Contains(Path.GetExtension(file), StringComparer.OrdinalIgnoreCase))
+                if (skippedExtensions.Contains(Path.GetExtension(file), StringComparer.OrdinalIgnoreCase))
                 {
                     continue;
                 }
@@ -37,7 +37,7 @@ namespace Forguncy.Common
 
             foreach (string folder in Directory.GetDirectories(sourceFolder))
             {
-                if (skippedFolderNames != null && skippedFolderNames.Contains(Path.GetFileName(folder), StringComparer.OrdinalIgnoreCase))
+                if (skippedFolderNames.Contains(Path.GetFileName(folder), StringComparer.OrdinalIgnoreCase))
                 {
                     continue;
                 }
