@@ -93,7 +93,7 @@ namespace ForguncyPlugins.Tests
         [Fact]
         public void PartStyleUnit_BorderStringCloneEqualsAndCombine()
         {
-            var unit = new PartStyleUnit { BorderString = "1px solid red", PaddingTop = 4, Bold = true };
+            var unit = new PartStyleUnit { BorderString = "1px solid red", PaddingTop = 4, Bold = true, InsideHorizontalBorderString = "1px solid gray" };
             Assert.Equal("1px solid red", unit.BorderLeftString);
             Assert.False(unit.ShouldSerializeBorderLeftString());
 
@@ -108,13 +108,15 @@ namespace ForguncyPlugins.Tests
             copy.FrozenlineColor = "gray";
             Assert.NotEqual(unit, copy);
 
-            var combined = unit.CombineStyle(new PartStyleUnit { PaddingTop = 0, PaddingLeft = 6, Background = "white", Opacity = 0.5 });
+            var combined = unit.CombineStyle(new PartStyleUnit { PaddingTop = 0, PaddingLeft = 6, Background = "white", Opacity = 0.5, InsideVerticalBorderString = "2px dotted" });
             Assert.Equal(4, combined.PaddingTop);
             Assert.Equal(6, combined.PaddingLeft);
             Assert.Equal("white", combined.Background);
             Assert.Equal("2px dashed blue", combined.BorderTopString);
             Assert.Equal(0.5, combined.Opacity);
             Assert.True(combined.Bold);
+            Assert.Equal("1px solid gray", combined.InsideHorizontalBorderString);
+            Assert.Equal("2px dotted", combined.InsideVerticalBorderString);
             Assert.Null(unit.Background);
         }
 
