@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Resources;
 using Forguncy.Common;
 using Xunit;
 
@@ -19,6 +21,11 @@ namespace ForguncyPlugins.Tests
             var output = Path.Combine(TemplateTests.RepositoryFolder(), "006_ForguncyPluginCreator", "bin", configuration, "net48");
 
             Assert.True(File.Exists(Path.Combine(output, "ForguncyPluginCreator.exe")));
+            var pages = Assembly.LoadFile(Path.Combine(output, "ForguncyPluginCreator.exe")).GetManifestResourceStream("ForguncyPluginCreator.g.resources");
+            using (var reader = new ResourceReader(pages))
+            {
+                Assert.Contains("createpluginprojectwindow.baml", reader.Cast<System.Collections.DictionaryEntry>().Select(e => (string)e.Key));
+            }
             foreach (var template in new[] { "CustomCommandProjectTemplate", "CustomCellTypeProjectTemplate" })
             {
                 var folder = Path.Combine(output, template);
