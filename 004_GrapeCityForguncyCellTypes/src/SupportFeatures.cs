@@ -4,6 +4,9 @@ namespace GrapeCity.Forguncy.CellTypes
 {
 	/// <summary>
 	/// SupportFeatures 枚举集合右键菜单的特性
+	/// Combinable flags. AllowSetFormat is a composite, so checking for it with HasFlag needs both
+	/// format bits set. AllowSetTabOrder, AllowSetFormatInNormalCell and AllowSetFormatInListview share
+	/// bits 1, 2 and 4 with ExpressionWizard, DataSourceBuilder and BindingWizard, so each reads as its twin.
 	/// </summary>
 	[Flags]
 	public enum SupportFeatures
