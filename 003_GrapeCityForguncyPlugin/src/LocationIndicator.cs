@@ -69,11 +69,11 @@ namespace GrapeCity.Forguncy.Plugin
         /// <returns></returns>
         public IEnumerable<LocationIndicator> Enum()
         {
-            LocationIndicator tempLocaltion = this;
-            while (tempLocaltion != null)
+            LocationIndicator tempLocation = this;
+            while (tempLocation != null)
             {
-                yield return tempLocaltion;
-                tempLocaltion = tempLocaltion.Parent;
+                yield return tempLocation;
+                tempLocation = tempLocation.Parent;
             }
         }
 

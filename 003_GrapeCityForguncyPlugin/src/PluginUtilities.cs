@@ -189,20 +189,20 @@ namespace GrapeCity.Forguncy.Plugin
             }
             else
             {
-                Type exportType = obj.GetType();
+                Type type = obj.GetType();
                 // Requires a public parameterless constructor on the runtime type, or this throws.
-                object resultValue = Activator.CreateInstance(exportType);
+                object resultValue = Activator.CreateInstance(type);
 
                 // GetFields on one type does not return private fields declared in its base types,
                 // so each level of the hierarchy is walked separately.
-                while (exportType != typeof(object))
+                while (type != typeof(object))
                 {
-                    var fileds = exportType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-                    foreach (var filed in fileds)
+                    var fields = type.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                    foreach (var field in fields)
                     {
-                        if (!typeof(Delegate).IsAssignableFrom(filed.FieldType))
+                        if (!typeof(Delegate).IsAssignableFrom(field.FieldType))
                         {
-                            var fieldValue = filed.GetValue(obj);
+                            var fieldValue = field.GetValue(obj);
                             object toValue = fieldValue;
                             // ICloneable is checked before IList, so a list that is also
                             // ICloneable uses its own Clone.
@@ -221,11 +221,11 @@ namespace GrapeCity.Forguncy.Plugin
                                 }
                                 catch { }
                             }
-                            filed.SetValue(resultValue, toValue);
+                            field.SetValue(resultValue, toValue);
 
                         }
                     }
-                    exportType = exportType.BaseType;
+                    type = type.BaseType;
                 }
 
                 return resultValue;
@@ -238,14 +238,14 @@ namespace GrapeCity.Forguncy.Plugin
         /// </summary>
         private static object CloneList(object fieldValue)
         {
-            var toList = fieldValue as IList;
+            var sourceList = fieldValue as IList;
             // Fixed-size or read-only lists, and types without a parameterless constructor, make
             // this throw.
-            var newList = Activator.CreateInstance(toList.GetType()) as IList;
+            var newList = Activator.CreateInstance(sourceList.GetType()) as IList;
 
-            for (int i = 0; i < toList.Count; i++)
+            for (int i = 0; i < sourceList.Count; i++)
             {
-                object cloneEle = toList[i];
+                object cloneEle = sourceList[i];
                 if (cloneEle is ICloneable)
                 {
                     cloneEle = (cloneEle as ICloneable).Clone();

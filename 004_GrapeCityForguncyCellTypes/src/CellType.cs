@@ -370,12 +370,12 @@ namespace GrapeCity.Forguncy.CellTypes
                 }
             }
 
-            PropertyDescriptorCollection category = TypeDescriptor.GetProperties(type);
+            PropertyDescriptorCollection propertyDescriptors = TypeDescriptor.GetProperties(type);
 
-            foreach (PropertyDescriptor pdc in category)
+            foreach (PropertyDescriptor property in propertyDescriptors)
             {
                 //跳过基础的属性 只读属性 非显示属性) 
-                if (basePropertyNames.Contains(pdc.Name) || !pdc.IsBrowsable || pdc.IsReadOnly)
+                if (basePropertyNames.Contains(property.Name) || !property.IsBrowsable || property.IsReadOnly)
                 {
                     // Leaves out ForguncyAttribute, properties hidden from the grid and read-only
                     // properties.
@@ -384,14 +384,14 @@ namespace GrapeCity.Forguncy.CellTypes
 
                 // Only value types, including nullable ones, and strings are kept. Lists, commands
                 // and other objects never appear.
-                if (!pdc.PropertyType.IsValueType && pdc.PropertyType != typeof(string))
+                if (!property.PropertyType.IsValueType && property.PropertyType != typeof(string))
                 {
                     continue;
                 }
 
                 // A property-level attribute narrows the list further. A property without one
                 // follows the type's scope.
-                var usingScopeAttribute = pdc.Attributes[typeof(SupportUsingScopeAttribute)] as SupportUsingScopeAttribute;
+                var usingScopeAttribute = property.Attributes[typeof(SupportUsingScopeAttribute)] as SupportUsingScopeAttribute;
                 if (usingScopeAttribute != null)
                 {
                     //刷选出当前展现范围的属性
@@ -401,7 +401,7 @@ namespace GrapeCity.Forguncy.CellTypes
                     }
                 }
 
-                var languageScopeAttribute = pdc.Attributes[typeof(SupportLanguageScopeAttribute)] as SupportLanguageScopeAttribute;
+                var languageScopeAttribute = property.Attributes[typeof(SupportLanguageScopeAttribute)] as SupportLanguageScopeAttribute;
                 if (languageScopeAttribute != null)
                 {
                     if (!languageScopeAttribute.LanguageScope.HasFlag(languageScope))
@@ -411,9 +411,9 @@ namespace GrapeCity.Forguncy.CellTypes
                 }
 
                 // Subclass visibility is checked last, and the value is read at call time.
-                if (GetDesignerPropertyVisible(pdc.Name))
+                if (GetDesignerPropertyVisible(property.Name))
                 {
-                    properties.Add(new Tuple<string, object>(pdc.DisplayName, pdc.GetValue(this)));
+                    properties.Add(new Tuple<string, object>(property.DisplayName, property.GetValue(this)));
                 }
             }
 
