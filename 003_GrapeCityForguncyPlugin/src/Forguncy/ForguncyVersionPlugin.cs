@@ -20,7 +20,7 @@ namespace Forguncy
 
         public const string PID = "906";
 
-        public static readonly Version Version = new Version("6.0.100.0");
+        public static readonly Version Version = new Version(VersionString);
 
         public static readonly string MainVersionString = $"v{Version.Major}";
 
