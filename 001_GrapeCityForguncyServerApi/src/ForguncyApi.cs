@@ -16,7 +16,7 @@ namespace GrapeCity.Forguncy.ServerApi
         /// <summary>
         /// 当前HTTP请求的上下文
         /// </summary>
-        public Microsoft.AspNetCore.Http.HttpContext Context { get; set; }
+        public HttpContext Context { get; set; }
 
         /// <summary>
         /// SendEmail 表示邮件发送者。

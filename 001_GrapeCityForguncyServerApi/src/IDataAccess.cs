@@ -110,7 +110,7 @@ namespace GrapeCity.Forguncy.ServerApi
         /// <param name="top">多少行， 对于MySQL是Limit值</param>
         /// <returns>返回数据的列表</returns>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        List<Dictionary<object, object>> GetTableData(string tableName, System.Collections.Generic.IEnumerable<object> bindingInfos, object queryCondition, object orderBy,
+        List<Dictionary<object, object>> GetTableData(string tableName, IEnumerable<object> bindingInfos, object queryCondition, object orderBy,
                                                       object top);
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace Forguncy
         /// <summary>
         /// 产品版本.
         /// </summary>
-        public static readonly Version Version = new System.Version(VersionString);
+        public static readonly Version Version = new Version(VersionString);
 
         /// <summary>
         /// 产品主版本号, 目前已经是 v6.x.y.z的版本.

@@ -44,7 +44,7 @@ namespace PluginPackageTool
                 CopyFolder(Path.Combine(projectFolder, "Resources"), Path.Combine(tempFolder, "Resources"));
                 // Copies bin straight into the temp root, leaving out the listed host libraries,
                 // which are matched by exact file name.
-                CopyFolder(Path.Combine(projectFolder, "bin"), Path.Combine(tempFolder), new HashSet<string>()
+                CopyFolder(Path.Combine(projectFolder, "bin"), tempFolder, new HashSet<string>()
                 {
                     "GrapeCity.Forguncy.Plugin.dll",
                     "Forguncy.Commands.dll",
