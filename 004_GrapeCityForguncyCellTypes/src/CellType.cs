@@ -181,13 +181,11 @@ namespace GrapeCity.Forguncy.CellTypes
     }
 
     /// <summary>
+    /// CellType类是所有自定义单元格类型的基类
     /// Base for every custom cell type. Members marked JsonIgnore describe behaviour to the
     /// designer and are not stored with the cell.
     /// </summary>
     [Icon("pack://application:,,,/Forguncy;component/Images/DefaultCellTypeIcon.png")]
-    /// <summary>
-    /// CellType类是所有自定义单元格类型的基类
-    /// </summary>
     public abstract class CellType : INotifyPropertyChanged
     {
         /// <summary>CellType的构造方法</summary>
